@@ -39,7 +39,7 @@ namespace Bridedex.iWCS.Event
             // The monitor is not stored, but its handler keeps it reachable through OnUserRequest.
             // Subscribing here, before StartListening can run, means the first met condition is
             // never missed.
-            UserEventMonitor uem = new UserEventMonitor(this);
+            new UserEventMonitor(this);
         }
 
         ~EventDelegate()
