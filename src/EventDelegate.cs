@@ -71,7 +71,7 @@ namespace Bridedex.iWCS.Event
 
         public async Task StartListening()
         {
-            await Task.Run(new Action(Process));
+            await Task.Run(Process);
         }
 
         private void Process()
